@@ -357,9 +357,9 @@ namespace ODBC_Data_Transfer {
 
 
 		private void quitToolStripMenuItem_Click(object sender, System.EventArgs e) {
-			// Form.ActiveForm is the focused form, which here is the main window because the menu
-			// was just used.
-			Form.ActiveForm.Close();
+			// Form.ActiveForm is null where no window manager marks the window active (Mono under
+			// Xvfb), so the main window closes itself.
+			Close();
 		}
 
 
