@@ -171,10 +171,9 @@ namespace ODBC_Data_Transfer
                     
                     if (result.Nodes[ownerName] != null)
                     {
-                        // A Tables folder exists for every owner node, so the Views branch below
-                        // is reached only when the owner node has no Tables folder at all. Columns
-                        // of views under an existing owner are therefore not added.
-                        if (result.Nodes[ownerName].Nodes["Tables"] != null)
+                        // A column goes under its table in "Tables" when that table is there, else
+                        // under its view in "Views".
+                        if (result.Nodes[ownerName].Nodes["Tables"].Nodes[DBTables.Rows[i]["TABLE_NAME"].ToString()] != null)
                         {
                             if (result.Nodes[ownerName].Nodes["Tables"].Nodes[DBTables.Rows[i]["TABLE_NAME"].ToString()] != null)
                             {
