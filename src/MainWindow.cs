@@ -556,8 +556,9 @@ namespace ODBC_Data_Transfer {
 						if(cla.ArgExists("-run")) {
 							// With -hide the transfer runs synchronously inside Load with no
 							// status dialog, and the application exits once it returns.
+							// Setting ShowInTaskbar here would recreate the window, and Mono then raises
+							// Load again, which ran the transfer twice; hiding the window is enough.
 							if(cla.ArgExists("-hide")) {
-								ShowInTaskbar=false;
 								Visible=false;
 								CDataTransfer	dataTransfer=new CDataTransfer();
 								dataTransfer.SetSource(sourceDNSItem.Text,sourceDNSUserName.Text,sourceDNSPassword.Text,sourceDatabaseName.Text,
