@@ -663,8 +663,8 @@ namespace ODBC_Data_Transfer {
 					throw new System.Exception("Can't write to file \""+saveFile.FileName+"\"");
 				}
 				string	cfgString="";
-				// The declaration names windows-1251, but StreamWriter writes UTF-8 by default.
-				cfgString+="<?xml version=\"1.0\" encoding=\"windows-1251\"?>\r\n";
+				// StreamWriter writes UTF-8 by default, so the declaration names UTF-8.
+				cfgString+="<?xml version=\"1.0\" encoding=\"utf-8\"?>\r\n";
 				cfgString+="<ODBCDataTransfer>\r\n";
 				cfgString+="\t<version>1.0</version>\r\n";
 					cfgString+="\t<applicationOptions>\r\n";

@@ -76,7 +76,12 @@ namespace ODBC_Data_Transfer.Tests
 
         public static T Field<T>(object owner, string name)
         {
-            return (T) owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+            Type type = owner.GetType();
+            while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance) == null)
+            {
+                type = type.BaseType;
+            }
+            return (T) type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
         }
 
         /// <summary>The main window as Program creates it, shown, so its Load has run.</summary>
