@@ -48,11 +48,17 @@ namespace ODBC_Data_Transfer.Tests
             Directory.Delete(dir, true);
         }
 
+        private static OdbcConnection Open(string dsn)
+        {
+            OdbcConnection connection = new OdbcConnection("DSN=" + dsn + ";UID=" + Login + ";PWD=" + Login);
+            connection.Open();
+            return connection;
+        }
+
         public static void Exec(string dsn, string sql)
         {
-            using (OdbcConnection connection = new OdbcConnection("DSN=" + dsn + ";UID=" + Login + ";PWD=" + Login))
+            using (OdbcConnection connection = Open(dsn))
             {
-                connection.Open();
                 new OdbcCommand(sql, connection).ExecuteNonQuery();
             }
         }
@@ -60,9 +66,8 @@ namespace ODBC_Data_Transfer.Tests
         public static List<object[]> Rows(string dsn, string sql)
         {
             List<object[]> rows = new List<object[]>();
-            using (OdbcConnection connection = new OdbcConnection("DSN=" + dsn + ";UID=" + Login + ";PWD=" + Login))
+            using (OdbcConnection connection = Open(dsn))
             {
-                connection.Open();
                 OdbcDataReader reader = new OdbcCommand(sql, connection).ExecuteReader();
                 while (reader.Read())
                 {
@@ -76,12 +81,12 @@ namespace ODBC_Data_Transfer.Tests
 
         public static T Field<T>(object owner, string name)
         {
-            Type type = owner.GetType();
-            while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance) == null)
+            FieldInfo field = null;
+            for (Type type = owner.GetType(); field == null; type = type.BaseType)
             {
-                type = type.BaseType;
+                field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
             }
-            return (T) type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+            return (T) field.GetValue(owner);
         }
 
         /// <summary>The main window as Program creates it, shown, so its Load has run.</summary>
