@@ -295,100 +295,108 @@ namespace ODBC_Data_Transfer{
 			int fieldsCount = sourceConnection.GetData().FieldCount;
 			object[] cellsArray = new object[fieldsCount];
 			int rowIndex = 0;
-			while(sourceConnection.ReadData()){
-				//Breaking transfer operation on request
-				if(breakTransferRequest){
-					runState = "stopping transfer operation";
+			try{
+				while(sourceConnection.ReadData()){
+					//Breaking transfer operation on request
+					if(breakTransferRequest){
+						runState = "stopping transfer operation";
 					
-					notifier.WriteMessage("Transfer operation stopped by user request at row " + currentRow, "WARNING");
-					breakTransferRequest = false;
-					// Marked as an error so an open block (method 2) or the whole-run transaction
-					// (method 3) is rolled back, not committed.
-					transferError = true;
-					break;
-				}
+						notifier.WriteMessage("Transfer operation stopped by user request at row " + currentRow, "WARNING");
+						breakTransferRequest = false;
+						// Marked as an error so an open block (method 2) or the whole-run transaction
+						// (method 3) is rolled back, not committed.
+						transferError = true;
+						break;
+					}
 
-				//Begin new block
-				if(transactionMethod==2 && currentBlock==1){
-					try{
-						targetConnection.BeginTransaction();
-					}catch(Exception e){
-						notifier.WriteMessage("Can't start transaction. Transfer operation continue.\r\n" + e.Message,
-				                       "WARNING");
-					}
-				}
-				
-				//Begin new transaction (foreach)
-				if(transactionMethod==1){
-					try{
-						targetConnection.BeginTransaction();
-					}catch(Exception e){
-						notifier.WriteMessage("Can't start transaction. Transfer operation continue.\r\n" + e.Message,
-				                       "WARNING");
-					}
-				}
-				
-				//Getting current row values
-				currentRow = rowIndex;
-				for(int a=0; a<fieldsCount; a++){
-					cellsArray[a] = sourceConnection.GetData().GetValue(a);
-				}
-				
-				//Write data
-				try{
-					targetConnection.WriteData(cellsArray);
-				}catch(Exception e){
-					notifier.WriteMessage("Can't write data into target database at row " + currentRow
-					                      + " . Transfer operation aborted.\r\n" + e.Message,
-				                       "WARNING");
-				                       
-					// Only the per-row or per-block transaction is rolled back here; earlier
-					// committed blocks stay. Resetting currentBlock stops the code after the loop
-					// from ending the block a second time.
-					if(transactionMethod==1 || transactionMethod==2){
+					//Begin new block
+					if(transactionMethod==2 && currentBlock==1){
 						try{
-							targetConnection.EndTransaction(false);
-						}catch(Exception e2){
-							notifier.WriteMessage("Can't close transaction.\r\n" + e2.Message,
-				                       "WARNING");
+							targetConnection.BeginTransaction();
+						}catch(Exception e){
+							notifier.WriteMessage("Can't start transaction. Transfer operation continue.\r\n" + e.Message,
+					                       "WARNING");
 						}
-						currentBlock = 1;
 					}
-
-					transferError = true;
-					break;
-				}
 				
-				//End block (submit)
-				if(transactionMethod==2){
-					// With block size 100 the commit comes after rows 1..100, then 101..200 and so
-					// on; currentBlock returns to 1 so the next row opens a new block.
-					if(currentBlock==transferBlockSize){
+					//Begin new transaction (foreach)
+					if(transactionMethod==1){
+						try{
+							targetConnection.BeginTransaction();
+						}catch(Exception e){
+							notifier.WriteMessage("Can't start transaction. Transfer operation continue.\r\n" + e.Message,
+					                       "WARNING");
+						}
+					}
+				
+					//Getting current row values
+					currentRow = rowIndex;
+					for(int a=0; a<fieldsCount; a++){
+						cellsArray[a] = sourceConnection.GetData().GetValue(a);
+					}
+				
+					//Write data
+					try{
+						targetConnection.WriteData(cellsArray);
+					}catch(Exception e){
+						notifier.WriteMessage("Can't write data into target database at row " + currentRow
+						                      + " . Transfer operation aborted.\r\n" + e.Message,
+					                       "WARNING");
+				                       
+						// Only the per-row or per-block transaction is rolled back here; earlier
+						// committed blocks stay. Resetting currentBlock stops the code after the loop
+						// from ending the block a second time.
+						if(transactionMethod==1 || transactionMethod==2){
+							try{
+								targetConnection.EndTransaction(false);
+							}catch(Exception e2){
+								notifier.WriteMessage("Can't close transaction.\r\n" + e2.Message,
+					                       "WARNING");
+							}
+							currentBlock = 1;
+						}
+
+						transferError = true;
+						break;
+					}
+				
+					//End block (submit)
+					if(transactionMethod==2){
+						// With block size 100 the commit comes after rows 1..100, then 101..200 and so
+						// on; currentBlock returns to 1 so the next row opens a new block.
+						if(currentBlock==transferBlockSize){
+							try{
+								targetConnection.EndTransaction(true);
+							}catch(Exception e){
+								notifier.WriteMessage("Can't close transaction.\r\n" + e.Message,
+					                       "WARNING");
+							}
+
+							//Create new block
+							currentBlock = 1;
+						}else{
+							currentBlock++;
+						}
+					}
+				
+					//End transaction (submit)
+					if(transactionMethod==1){
 						try{
 							targetConnection.EndTransaction(true);
 						}catch(Exception e){
 							notifier.WriteMessage("Can't close transaction.\r\n" + e.Message,
 				                       "WARNING");
 						}
-
-						//Create new block
-						currentBlock = 1;
-					}else{
-						currentBlock++;
 					}
-				}
-				
-				//End transaction (submit)
-				if(transactionMethod==1){
-					try{
-						targetConnection.EndTransaction(true);
-					}catch(Exception e){
-						notifier.WriteMessage("Can't close transaction.\r\n" + e.Message,
-			                       "WARNING");
-					}
-				}
 
-				rowIndex++;
+					rowIndex++;
+				}
+			}catch(Exception e){
+				// Reading a row or a value failed, e.g. a value .NET cannot hold or a dropped connection;
+				// the run ends below as after a failed write.
+				notifier.WriteMessage("Can't read data from source database at row " + rowIndex
+				                      + " . Transfer operation aborted.\r\n" + e.Message, "ERROR");
+				transferError = true;
 			}
 			
 			//End block (submit)
@@ -414,6 +422,17 @@ namespace ODBC_Data_Transfer{
 			//Close read and write data operations
 			targetConnection.EndWriteData();
 			sourceConnection.EndReadData();
+			
+			// A failed row or a user break ends the run here: no post SQL runs and the run is not
+			// reported as successful.
+			if(transferError){
+				sourceConnection.Disconnect();
+				targetConnection.Disconnect();
+				
+				runState = "not running";
+				
+				return;
+			}
 			
 			///////////////////////////////////////////////////////////////////// END TRANSFER
 			

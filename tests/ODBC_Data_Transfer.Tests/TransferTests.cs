@@ -23,11 +23,11 @@ namespace ODBC_Data_Transfer.Tests
 
         /// <summary>A transfer set up the way runDTSToolStripButton_Click sets it up.</summary>
         private CDataTransfer Transfer(string select, string insert, bool transactions, int method, int blockSize = 100,
-            string sourcePre = "", string targetPre = "", string log = null)
+            string sourcePre = "", string targetPre = "", string log = null, string targetPost = "")
         {
             CDataTransfer transfer = new CDataTransfer();
             transfer.SetSource(SourceDsn, Login, Login, "", sourcePre, select, "");
-            transfer.SetTarget(TargetDsn, Login, Login, "", targetPre, insert, "");
+            transfer.SetTarget(TargetDsn, Login, Login, "", targetPre, insert, targetPost);
             transfer.SetTransactionMethod(transactions, method, blockSize);
             transfer.SetLogOptions(log != null, log ?? "");
             return transfer;
@@ -42,11 +42,27 @@ namespace ODBC_Data_Transfer.Tests
         {
             Exec(TargetDsn, "INSERT INTO orders VALUES (7, 9, NULL, 'taken')");
 
-            CDataTransfer transfer = Transfer(Series(10), Orders, transactions, method, 4);
+            CDataTransfer transfer = Transfer(Series(10), Orders, transactions, method, 4, targetPost: "INSERT INTO orders VALUES (100, 2, NULL, 'post')");
             transfer.RunTransfer();
 
             Assert.False(transfer.IsTransferRun());
             Assert.Equal(kept, Count("orders WHERE customer_id = 1"));
+            Assert.Equal(0, Count("orders WHERE id = 100"));
+        }
+
+        [Fact]
+        public void ASourceValueThatCannotBeReadAbortsTheRunLikeAFailingRow()
+        {
+            string log = Path.Combine(dir, "run.log");
+            CDataTransfer transfer = Transfer(Series(10).Replace("g * 0.5", "CASE WHEN g = 8 THEN 1e40 ELSE g * 0.5 END"), Orders, true, 2, 4, log: log);
+
+            transfer.RunTransfer();
+
+            Assert.False(transfer.IsTransferRun());
+            Assert.Equal(4, Count("orders"));
+            string text = File.ReadAllText(log);
+            Assert.Contains("\t[ERROR]Can't read data from source database at row 7 . Transfer operation aborted.", text);
+            Assert.DoesNotContain("successfuly ended", text);
         }
 
         [Fact]
@@ -103,6 +119,7 @@ namespace ODBC_Data_Transfer.Tests
             Connect(window, "target", TargetDsn);
             Field<RichTextBox>(window, "sourceSelectSQLText").Text = Series(20000);
             Field<RichTextBox>(window, "targetInsertSQLText").Text = Orders;
+            Field<SQLEditDialog>(window, "targetPostSQLDialog").SQLEditCode.Text = "INSERT INTO orders VALUES (100, 2, NULL, 'post')";
             List<string> progress = new List<string>();
             bool broken = false;
 
