@@ -50,8 +50,8 @@ namespace ODBC_Data_Transfer
                 throw new Exception("Can't connect to database using ODBC Alias \"" + DSN + "\"\r\n\r\nAdditional information:\r\n" + ex.Message);
             }
 
-            // This runs after Open, so if ChangeDatabase fails the connection stays open while
-            // connectionState is still 0. Disconnect will then not close it.
+            // This runs after Open while connectionState is still 0, so Disconnect would not close
+            // the connection; a failed ChangeDatabase closes it here.
             try
             {
                 if (database != "")
@@ -61,6 +61,7 @@ namespace ODBC_Data_Transfer
             }
             catch (OdbcException ex)
             {
+                connection.Close();
                 throw new Exception("Function \"ChangeDatabase()\" does not support in this ODBC driver.\r\n\r\nAdditional information:\r\n" + ex.Message);
             }
   
@@ -215,10 +216,9 @@ namespace ODBC_Data_Transfer
                 throw new Exception("Can't create command object\r\n\r\nAdditional information:\r\n" + ex.Message);
             }
             
-            // The check comes after the command is created, so an empty query leaves that command
-            // undisposed.
             if (SQLText == "")
             {
+                previewSQLCommand.Dispose();
                 throw new Exception("Please enter SQL query into SQL edit window");
             }
             previewSQLCommand.CommandText = SQLText;
@@ -230,6 +230,7 @@ namespace ODBC_Data_Transfer
             }
             catch (OdbcException ex)
             {
+                previewSQLCommand.Dispose();
                 throw new Exception("Can't execute SQL query\r\n\r\nAdditional information:\r\n" + ex.Message);
             }
 
@@ -284,6 +285,7 @@ namespace ODBC_Data_Transfer
                 {
                     result[i] = valueNames.GetValue(i);
                 }
+                ODBCRegistry.Close();
                 
                 return (valueCount > 0 ? result : null);
             }
@@ -315,6 +317,7 @@ namespace ODBC_Data_Transfer
             
             if (selectSQL == "")
             {
+                SQLCommand.Dispose();
                 throw new Exception("Select SQL is empty");
             }
             SQLCommand.CommandText = selectSQL;

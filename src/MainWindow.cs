@@ -142,7 +142,13 @@ namespace ODBC_Data_Transfer {
 				return;
 			}
 			if(sourceAllowLoadDatabaseTree.Checked) {
-				sourceDNSDatabeseTree.Nodes.Add(sourceDNSConnection.GetDatabaseTree());
+				try {
+					sourceDNSDatabeseTree.Nodes.Add(sourceDNSConnection.GetDatabaseTree());
+				} catch (System.Exception err) {
+					sourceDNSConnection.Disconnect();
+					MessageBox.Show(err.Message,"Source ODBC connection problem",MessageBoxButtons.OK,MessageBoxIcon.Error);
+					return;
+				}
 			}
 			// The connection is only held long enough to read the tree and is closed at once;
 			// "connected" here means the settings are locked and checked, not that a live session
@@ -274,7 +280,13 @@ namespace ODBC_Data_Transfer {
 				return;
 			}
 			if(targetAllowLoadDatabaseTree.Checked) {
-				targetDNSDatabeseTree.Nodes.Add(targetDNSConnection.GetDatabaseTree());
+				try {
+					targetDNSDatabeseTree.Nodes.Add(targetDNSConnection.GetDatabaseTree());
+				} catch (System.Exception err) {
+					targetDNSConnection.Disconnect();
+					MessageBox.Show(err.Message,"Target ODBC connection problem",MessageBoxButtons.OK,MessageBoxIcon.Error);
+					return;
+				}
 			}
 			// Unlike the source side, the target has no preview grid to clear and no preview
 			// button to disable.
@@ -420,10 +432,12 @@ namespace ODBC_Data_Transfer {
 				MyODBCCommand=MyODBCConnection.CreateCommand();
 			} catch (OdbcException err) {
 				MessageBox.Show("Can't create command object\r\n\r\nAdditional information:\r\n"+err.Message,"ODBC execution problem",MessageBoxButtons.OK,MessageBoxIcon.Error);
+				MyODBCConnection.Close();
 				return;
 			}
 			if(targetInsertSQLText.Text=="") {
 				MessageBox.Show("Please enter target SQL query into SQL edit window","ODBC execution problem",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+				MyODBCConnection.Close();
 				return;
 			}
 			MyODBCCommand.CommandText=targetInsertSQLText.Text;
