@@ -552,7 +552,7 @@ namespace ODBC_Data_Transfer
         /// Runs one statement outside the read and write cycle. It sets state 3 while running and
         /// always restores state 1, even when the statement fails.
         /// </summary>
-        public void ExecuteWriteSQLDrirect(string DDLSQL)
+        public void ExecuteWriteSQLDirect(string DDLSQL)
         {
             if (connectionState == 0)
             {

@@ -186,7 +186,7 @@ namespace ODBC_Data_Transfer{
 				
 				runState = "executing source pre SQL script";
 				try{
-					sourceConnection.ExecuteWriteSQLDrirect(sourcePreSQL);
+					sourceConnection.ExecuteWriteSQLDirect(sourcePreSQL);
 				}catch(Exception e){
 					notifier.WriteMessage("Can't execute source pre SQL script. Transfer operation aborted." 
 				                       + "\r\n" + e.Message, "ERROR");
@@ -207,7 +207,7 @@ namespace ODBC_Data_Transfer{
 				
 				runState = "executing target pre SQL script";
 				try{
-					targetConnection.ExecuteWriteSQLDrirect(targetPreSQL);
+					targetConnection.ExecuteWriteSQLDirect(targetPreSQL);
 				}catch(Exception e){
 					notifier.WriteMessage("Can't execute target pre SQL script. Transfer operation aborted." 
 				                       + "\r\n" + e.Message, "ERROR");
@@ -442,7 +442,7 @@ namespace ODBC_Data_Transfer{
 				
 				runState = "executing source post SQL script";
 				try{
-					sourceConnection.ExecuteWriteSQLDrirect(sourcePostSQL);
+					sourceConnection.ExecuteWriteSQLDirect(sourcePostSQL);
 				}catch(Exception e){
 					notifier.WriteMessage("Can't execute source post SQL script. Transfer operation aborted." 
 				                       + "\r\n" + e.Message, "ERROR");
@@ -463,7 +463,7 @@ namespace ODBC_Data_Transfer{
 				
 				runState = "executing target post SQL script";
 				try{
-					targetConnection.ExecuteWriteSQLDrirect(targetPostSQL);
+					targetConnection.ExecuteWriteSQLDirect(targetPostSQL);
 				}catch(Exception e){
 					notifier.WriteMessage("Can't execute target post SQL script. Transfer operation aborted." 
 				                       + "\r\n" + e.Message, "ERROR");
