@@ -20,7 +20,7 @@ namespace ODBC_Data_Transfer {
 		private System.Windows.Forms.ToolStrip mainToolBoxStrip;
 		private System.Windows.Forms.ToolStripButton runDTSToolStripButton;
 		private System.Windows.Forms.GroupBox groupBox5;
-		private System.Windows.Forms.TreeView sourceDNSDatabeseTree;
+		private System.Windows.Forms.TreeView sourceDNSDatabaseTree;
 		private System.Windows.Forms.GroupBox groupBox4;
 		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.Label label2;
@@ -32,7 +32,7 @@ namespace ODBC_Data_Transfer {
 		private System.Windows.Forms.StatusStrip mainStatusStrip;
 		private System.Windows.Forms.ToolStripStatusLabel toolStripCurrentsStatus;
 		private System.Windows.Forms.GroupBox groupBox6;
-		private System.Windows.Forms.TreeView targetDNSDatabeseTree;
+		private System.Windows.Forms.TreeView targetDNSDatabaseTree;
 		private System.Windows.Forms.GroupBox groupBox7;
 		private System.Windows.Forms.Label label4;
 		private System.Windows.Forms.Label label5;
@@ -125,7 +125,7 @@ namespace ODBC_Data_Transfer {
 				sourceDatabaseName.Enabled=true;
 				sourceGenerateSelectSQL.Enabled=false;
 				runPreviewSourceData.Enabled=false;
-				sourceDNSDatabeseTree.Nodes.Clear();
+				sourceDNSDatabaseTree.Nodes.Clear();
 				// Clearing the preview makes sure rows from the old source are not shown once its
 				// settings can change.
 				previewSourceDataGrid.DataSource=null;
@@ -143,7 +143,7 @@ namespace ODBC_Data_Transfer {
 			}
 			if(sourceAllowLoadDatabaseTree.Checked) {
 				try {
-					sourceDNSDatabeseTree.Nodes.Add(sourceDNSConnection.GetDatabaseTree());
+					sourceDNSDatabaseTree.Nodes.Add(sourceDNSConnection.GetDatabaseTree());
 				} catch (System.Exception err) {
 					sourceDNSConnection.Disconnect();
 					MessageBox.Show(err.Message,"Source ODBC connection problem",MessageBoxButtons.OK,MessageBoxIcon.Error);
@@ -169,20 +169,20 @@ namespace ODBC_Data_Transfer {
 
 
 		private void sourceGenerateSelectSQL_Click(object sender, System.EventArgs e) {
-			if(sourceDNSDatabeseTree.SelectedNode==null) {
+			if(sourceDNSDatabaseTree.SelectedNode==null) {
 				MessageBox.Show("Please select table or column in source tree","Tree selection error",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 				return;
 			}
 			// The tree depth decides what was picked: level 3 is a table, level 4 is a column, and
 			// choosing a column still selects every column of its parent table.
-			switch(sourceDNSDatabeseTree.SelectedNode.Level) {
+			switch(sourceDNSDatabaseTree.SelectedNode.Level) {
 				case 3:
 					/* Select ALL */
 					sourceSelectSQLText.Text="SELECT\r\n";
 					int i;
-					for(i=0;i<sourceDNSDatabeseTree.SelectedNode.Nodes.Count;i++) {
-						sourceSelectSQLText.Text=sourceSelectSQLText.Text+"\t"+options.sourceOpenBracket+sourceDNSDatabeseTree.SelectedNode.Nodes[i].Name+options.sourceCloseBracket;
-						if(i+1!=sourceDNSDatabeseTree.SelectedNode.Nodes.Count) {
+					for(i=0;i<sourceDNSDatabaseTree.SelectedNode.Nodes.Count;i++) {
+						sourceSelectSQLText.Text=sourceSelectSQLText.Text+"\t"+options.sourceOpenBracket+sourceDNSDatabaseTree.SelectedNode.Nodes[i].Name+options.sourceCloseBracket;
+						if(i+1!=sourceDNSDatabaseTree.SelectedNode.Nodes.Count) {
 							sourceSelectSQLText.Text+=",\r\n";
 						} else {
 							sourceSelectSQLText.Text+="\r\n";
@@ -190,20 +190,20 @@ namespace ODBC_Data_Transfer {
 					}
 					// A table with no column nodes, for example when the tree holds no column
 					// children, falls back to SELECT * so the statement is still valid.
-					if(sourceDNSDatabeseTree.SelectedNode.Nodes.Count==0) {
+					if(sourceDNSDatabaseTree.SelectedNode.Nodes.Count==0) {
 						sourceSelectSQLText.Text+="\t*\r\n";
 					}
 					// Level 3 is a table node under the tree's database, schema and group levels,
 					// so Parent.Parent is the schema; a schema named "-=null=-" is left out and
 					// the table name stands alone, e.g. [dbo].[Orders] versus [Orders].
-					sourceSelectSQLText.Text=sourceSelectSQLText.Text+"FROM\r\n\t"+options.sourceOpenBracket+((sourceDNSDatabeseTree.SelectedNode.Parent.Parent.Name=="-=null=-")?"":sourceDNSDatabeseTree.SelectedNode.Parent.Parent.Name+options.sourceCloseBracket+"."+options.sourceOpenBracket)+sourceDNSDatabeseTree.SelectedNode.Name+options.sourceCloseBracket;
+					sourceSelectSQLText.Text=sourceSelectSQLText.Text+"FROM\r\n\t"+options.sourceOpenBracket+((sourceDNSDatabaseTree.SelectedNode.Parent.Parent.Name=="-=null=-")?"":sourceDNSDatabaseTree.SelectedNode.Parent.Parent.Name+options.sourceCloseBracket+"."+options.sourceOpenBracket)+sourceDNSDatabaseTree.SelectedNode.Name+options.sourceCloseBracket;
 					break;
 				case 4:
 					/* Select single column */
 					sourceSelectSQLText.Text="SELECT\r\n";
-					for(i=0;i<sourceDNSDatabeseTree.SelectedNode.Parent.Nodes.Count;i++) {
-						sourceSelectSQLText.Text=sourceSelectSQLText.Text+"\t"+options.sourceOpenBracket+sourceDNSDatabeseTree.SelectedNode.Parent.Nodes[i].Name+options.sourceCloseBracket;
-						if(i+1!=sourceDNSDatabeseTree.SelectedNode.Parent.Nodes.Count) {
+					for(i=0;i<sourceDNSDatabaseTree.SelectedNode.Parent.Nodes.Count;i++) {
+						sourceSelectSQLText.Text=sourceSelectSQLText.Text+"\t"+options.sourceOpenBracket+sourceDNSDatabaseTree.SelectedNode.Parent.Nodes[i].Name+options.sourceCloseBracket;
+						if(i+1!=sourceDNSDatabaseTree.SelectedNode.Parent.Nodes.Count) {
 							sourceSelectSQLText.Text+=",\r\n";
 						} else {
 							sourceSelectSQLText.Text+="\r\n";
@@ -211,7 +211,7 @@ namespace ODBC_Data_Transfer {
 					}
 					// At level 4 the table is the parent and the schema is three levels up, one
 					// step further than in the level 3 case.
-					sourceSelectSQLText.Text=sourceSelectSQLText.Text+"FROM\r\n\t"+options.sourceOpenBracket+((sourceDNSDatabeseTree.SelectedNode.Parent.Parent.Parent.Name=="-=null=-")?"":sourceDNSDatabeseTree.SelectedNode.Parent.Parent.Parent.Name+options.sourceCloseBracket+"."+options.sourceOpenBracket)+sourceDNSDatabeseTree.SelectedNode.Parent.Name+options.sourceCloseBracket;
+					sourceSelectSQLText.Text=sourceSelectSQLText.Text+"FROM\r\n\t"+options.sourceOpenBracket+((sourceDNSDatabaseTree.SelectedNode.Parent.Parent.Parent.Name=="-=null=-")?"":sourceDNSDatabaseTree.SelectedNode.Parent.Parent.Parent.Name+options.sourceCloseBracket+"."+options.sourceOpenBracket)+sourceDNSDatabaseTree.SelectedNode.Parent.Name+options.sourceCloseBracket;
 					break;
 				default:
 					MessageBox.Show("Please select table or column in source tree","Tree selection error",MessageBoxButtons.OK,MessageBoxIcon.Warning);
@@ -266,7 +266,7 @@ namespace ODBC_Data_Transfer {
 				targetDNSItemRefresh.Enabled=true;
 				targetDatabaseName.Enabled=true;
 				targetGenerateInsertSQL.Enabled=false;
-				targetDNSDatabeseTree.Nodes.Clear();
+				targetDNSDatabaseTree.Nodes.Clear();
 				targetAllowLoadDatabaseTree.Enabled=true;
 				return;
 			}
@@ -281,7 +281,7 @@ namespace ODBC_Data_Transfer {
 			}
 			if(targetAllowLoadDatabaseTree.Checked) {
 				try {
-					targetDNSDatabeseTree.Nodes.Add(targetDNSConnection.GetDatabaseTree());
+					targetDNSDatabaseTree.Nodes.Add(targetDNSConnection.GetDatabaseTree());
 				} catch (System.Exception err) {
 					targetDNSConnection.Disconnect();
 					MessageBox.Show(err.Message,"Target ODBC connection problem",MessageBoxButtons.OK,MessageBoxIcon.Error);
@@ -303,19 +303,19 @@ namespace ODBC_Data_Transfer {
 
 
 		private void targetGenerateInsertSQL_Click(object sender, System.EventArgs e) {
-			if(targetDNSDatabeseTree.SelectedNode==null) {
+			if(targetDNSDatabaseTree.SelectedNode==null) {
 				MessageBox.Show("Please select table or column in target tree","Tree selection error",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 				return;
 			}
-			switch(targetDNSDatabeseTree.SelectedNode.Level) {
+			switch(targetDNSDatabaseTree.SelectedNode.Level) {
 				case 3:
 					/* Select ALL */
-					targetInsertSQLText.Text="INSERT INTO "+options.targetOpenBracket+((targetDNSDatabeseTree.SelectedNode.Parent.Parent.Name=="-=null=-")?"":targetDNSDatabeseTree.SelectedNode.Parent.Parent.Name+options.targetCloseBracket+"."+options.targetOpenBracket)+targetDNSDatabeseTree.SelectedNode.Name+options.targetCloseBracket+"\r\n";
+					targetInsertSQLText.Text="INSERT INTO "+options.targetOpenBracket+((targetDNSDatabaseTree.SelectedNode.Parent.Parent.Name=="-=null=-")?"":targetDNSDatabaseTree.SelectedNode.Parent.Parent.Name+options.targetCloseBracket+"."+options.targetOpenBracket)+targetDNSDatabaseTree.SelectedNode.Name+options.targetCloseBracket+"\r\n";
 					targetInsertSQLText.Text+="(";
 					int i;
-					for(i=0;i<targetDNSDatabeseTree.SelectedNode.Nodes.Count;i++) {
-						targetInsertSQLText.Text=targetInsertSQLText.Text+"\t"+options.targetOpenBracket+targetDNSDatabeseTree.SelectedNode.Nodes[i].Name+options.targetCloseBracket;
-						if(i+1!=targetDNSDatabeseTree.SelectedNode.Nodes.Count) {
+					for(i=0;i<targetDNSDatabaseTree.SelectedNode.Nodes.Count;i++) {
+						targetInsertSQLText.Text=targetInsertSQLText.Text+"\t"+options.targetOpenBracket+targetDNSDatabaseTree.SelectedNode.Nodes[i].Name+options.targetCloseBracket;
+						if(i+1!=targetDNSDatabaseTree.SelectedNode.Nodes.Count) {
 							targetInsertSQLText.Text+=",\r\n";
 						} else {
 							targetInsertSQLText.Text+="\r\n";
@@ -327,9 +327,9 @@ namespace ODBC_Data_Transfer {
 					targetInsertSQLText.Text+=")\r\nVALUES (";
 					// With three columns this gives "VALUES (?, ?, ?)"; with no columns it gives
 					// "VALUES ()".
-					for(i=0;i<targetDNSDatabeseTree.SelectedNode.Nodes.Count;i++) {
+					for(i=0;i<targetDNSDatabaseTree.SelectedNode.Nodes.Count;i++) {
 						targetInsertSQLText.Text+="?";
-						if(i+1!=targetDNSDatabeseTree.SelectedNode.Nodes.Count) {
+						if(i+1!=targetDNSDatabaseTree.SelectedNode.Nodes.Count) {
 							targetInsertSQLText.Text+=", ";
 						}
 					}
@@ -337,20 +337,20 @@ namespace ODBC_Data_Transfer {
 					break;
 				case 4:
 					/* Select single column */
-					targetInsertSQLText.Text="INSERT INTO "+options.targetOpenBracket+((targetDNSDatabeseTree.SelectedNode.Parent.Parent.Parent.Name=="-=null=-")?"":targetDNSDatabeseTree.SelectedNode.Parent.Parent.Parent.Name+options.targetCloseBracket+"."+options.targetOpenBracket)+targetDNSDatabeseTree.SelectedNode.Parent.Name+options.targetCloseBracket+"\r\n";
+					targetInsertSQLText.Text="INSERT INTO "+options.targetOpenBracket+((targetDNSDatabaseTree.SelectedNode.Parent.Parent.Parent.Name=="-=null=-")?"":targetDNSDatabaseTree.SelectedNode.Parent.Parent.Parent.Name+options.targetCloseBracket+"."+options.targetOpenBracket)+targetDNSDatabaseTree.SelectedNode.Parent.Name+options.targetCloseBracket+"\r\n";
 					targetInsertSQLText.Text+="(";
-					for(i=0;i<targetDNSDatabeseTree.SelectedNode.Parent.Nodes.Count;i++) {
-						targetInsertSQLText.Text=targetInsertSQLText.Text+"\t"+options.targetOpenBracket+targetDNSDatabeseTree.SelectedNode.Parent.Nodes[i].Name+options.targetCloseBracket;
-						if(i+1!=targetDNSDatabeseTree.SelectedNode.Parent.Nodes.Count) {
+					for(i=0;i<targetDNSDatabaseTree.SelectedNode.Parent.Nodes.Count;i++) {
+						targetInsertSQLText.Text=targetInsertSQLText.Text+"\t"+options.targetOpenBracket+targetDNSDatabaseTree.SelectedNode.Parent.Nodes[i].Name+options.targetCloseBracket;
+						if(i+1!=targetDNSDatabaseTree.SelectedNode.Parent.Nodes.Count) {
 							targetInsertSQLText.Text+=",\r\n";
 						} else {
 							targetInsertSQLText.Text+="\r\n";
 						}
 					}
 					targetInsertSQLText.Text+=")\r\nVALUES (";
-					for(i=0;i<targetDNSDatabeseTree.SelectedNode.Parent.Nodes.Count;i++) {
+					for(i=0;i<targetDNSDatabaseTree.SelectedNode.Parent.Nodes.Count;i++) {
 						targetInsertSQLText.Text+="?";
-						if(i+1!=targetDNSDatabeseTree.SelectedNode.Parent.Nodes.Count) {
+						if(i+1!=targetDNSDatabaseTree.SelectedNode.Parent.Nodes.Count) {
 							targetInsertSQLText.Text+=", ";
 						}
 					}
@@ -755,7 +755,7 @@ namespace ODBC_Data_Transfer {
 			this.sourceAllowLoadDatabaseTree = new System.Windows.Forms.CheckBox();
 			this.sourceGenerateSelectSQL = new System.Windows.Forms.Button();
 			this.sourceLoadDatabaseTree = new System.Windows.Forms.Button();
-			this.sourceDNSDatabeseTree = new System.Windows.Forms.TreeView();
+			this.sourceDNSDatabaseTree = new System.Windows.Forms.TreeView();
 			this.treeViewImageList = new System.Windows.Forms.ImageList(this.components);
 			this.groupBox4 = new System.Windows.Forms.GroupBox();
 			this.label8 = new System.Windows.Forms.Label();
@@ -774,7 +774,7 @@ namespace ODBC_Data_Transfer {
 			this.targetAllowLoadDatabaseTree = new System.Windows.Forms.CheckBox();
 			this.targetGenerateInsertSQL = new System.Windows.Forms.Button();
 			this.targetLoadDatabaseTree = new System.Windows.Forms.Button();
-			this.targetDNSDatabeseTree = new System.Windows.Forms.TreeView();
+			this.targetDNSDatabaseTree = new System.Windows.Forms.TreeView();
 			this.groupBox7 = new System.Windows.Forms.GroupBox();
 			this.label9 = new System.Windows.Forms.Label();
 			this.targetDatabaseName = new System.Windows.Forms.TextBox();
@@ -845,7 +845,7 @@ namespace ODBC_Data_Transfer {
 			this.groupBox5.Controls.Add(this.sourceAllowLoadDatabaseTree);
 			this.groupBox5.Controls.Add(this.sourceGenerateSelectSQL);
 			this.groupBox5.Controls.Add(this.sourceLoadDatabaseTree);
-			this.groupBox5.Controls.Add(this.sourceDNSDatabeseTree);
+			this.groupBox5.Controls.Add(this.sourceDNSDatabaseTree);
 			this.groupBox5.Location = new System.Drawing.Point(7, 152);
 			this.groupBox5.Name = "groupBox5";
 			this.groupBox5.Size = new System.Drawing.Size(244, 385);
@@ -906,15 +906,15 @@ namespace ODBC_Data_Transfer {
 			this.sourceLoadDatabaseTree.UseVisualStyleBackColor = true;
 			this.sourceLoadDatabaseTree.Click += new System.EventHandler(this.sourceLoadDatabaseTree_Click);
 			// 
-			// sourceDNSDatabeseTree
+			// sourceDNSDatabaseTree
 			// 
-			this.sourceDNSDatabeseTree.ImageIndex = 0;
-			this.sourceDNSDatabeseTree.ImageList = this.treeViewImageList;
-			this.sourceDNSDatabeseTree.Location = new System.Drawing.Point(6, 72);
-			this.sourceDNSDatabeseTree.Name = "sourceDNSDatabeseTree";
-			this.sourceDNSDatabeseTree.SelectedImageIndex = 5;
-			this.sourceDNSDatabeseTree.Size = new System.Drawing.Size(232, 307);
-			this.sourceDNSDatabeseTree.TabIndex = 0;
+			this.sourceDNSDatabaseTree.ImageIndex = 0;
+			this.sourceDNSDatabaseTree.ImageList = this.treeViewImageList;
+			this.sourceDNSDatabaseTree.Location = new System.Drawing.Point(6, 72);
+			this.sourceDNSDatabaseTree.Name = "sourceDNSDatabaseTree";
+			this.sourceDNSDatabaseTree.SelectedImageIndex = 5;
+			this.sourceDNSDatabaseTree.Size = new System.Drawing.Size(232, 307);
+			this.sourceDNSDatabaseTree.TabIndex = 0;
 			// 
 			// treeViewImageList
 			// 
@@ -1041,7 +1041,7 @@ namespace ODBC_Data_Transfer {
 			this.groupBox6.Controls.Add(this.targetAllowLoadDatabaseTree);
 			this.groupBox6.Controls.Add(this.targetGenerateInsertSQL);
 			this.groupBox6.Controls.Add(this.targetLoadDatabaseTree);
-			this.groupBox6.Controls.Add(this.targetDNSDatabeseTree);
+			this.groupBox6.Controls.Add(this.targetDNSDatabaseTree);
 			this.groupBox6.Location = new System.Drawing.Point(7, 152);
 			this.groupBox6.Name = "groupBox6";
 			this.groupBox6.Size = new System.Drawing.Size(244, 385);
@@ -1102,15 +1102,15 @@ namespace ODBC_Data_Transfer {
 			this.targetLoadDatabaseTree.UseVisualStyleBackColor = true;
 			this.targetLoadDatabaseTree.Click += new System.EventHandler(this.targetLoadDatabaseTree_Click);
 			// 
-			// targetDNSDatabeseTree
+			// targetDNSDatabaseTree
 			// 
-			this.targetDNSDatabeseTree.ImageIndex = 0;
-			this.targetDNSDatabeseTree.ImageList = this.treeViewImageList;
-			this.targetDNSDatabeseTree.Location = new System.Drawing.Point(6, 72);
-			this.targetDNSDatabeseTree.Name = "targetDNSDatabeseTree";
-			this.targetDNSDatabeseTree.SelectedImageIndex = 5;
-			this.targetDNSDatabeseTree.Size = new System.Drawing.Size(232, 307);
-			this.targetDNSDatabeseTree.TabIndex = 0;
+			this.targetDNSDatabaseTree.ImageIndex = 0;
+			this.targetDNSDatabaseTree.ImageList = this.treeViewImageList;
+			this.targetDNSDatabaseTree.Location = new System.Drawing.Point(6, 72);
+			this.targetDNSDatabaseTree.Name = "targetDNSDatabaseTree";
+			this.targetDNSDatabaseTree.SelectedImageIndex = 5;
+			this.targetDNSDatabaseTree.Size = new System.Drawing.Size(232, 307);
+			this.targetDNSDatabaseTree.TabIndex = 0;
 			// 
 			// groupBox7
 			// 

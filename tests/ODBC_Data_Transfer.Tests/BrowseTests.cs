@@ -30,7 +30,7 @@ namespace ODBC_Data_Transfer.Tests
             Button connect = Field<Button>(window, "sourceLoadDatabaseTree");
             Control[] fields = { Field<ComboBox>(window, "sourceDNSItem"), Field<TextBox>(window, "sourceDNSUserName"), Field<TextBox>(window, "sourceDNSPassword"),
                 Field<TextBox>(window, "sourceDatabaseName"), Field<Button>(window, "sourceDNSItemRefresh"), Field<CheckBox>(window, "sourceAllowLoadDatabaseTree") };
-            TreeView tree = Field<TreeView>(window, "sourceDNSDatabeseTree");
+            TreeView tree = Field<TreeView>(window, "sourceDNSDatabaseTree");
             Assert.Equal("Disconnect", connect.Text);
             Assert.All(fields, f => Assert.False(f.Enabled));
             Assert.True(Field<Button>(window, "sourceGenerateSelectSQL").Enabled);
@@ -62,7 +62,7 @@ namespace ODBC_Data_Transfer.Tests
             Assert.Empty(Connect(window, "target", TargetDsn));
 
             Button connect = Field<Button>(window, "targetLoadDatabaseTree");
-            TreeView tree = Field<TreeView>(window, "targetDNSDatabeseTree");
+            TreeView tree = Field<TreeView>(window, "targetDNSDatabaseTree");
             Assert.Equal("Disconnect", connect.Text);
             Assert.False(Field<ComboBox>(window, "targetDNSItem").Enabled);
             Assert.True(Field<Button>(window, "targetGenerateInsertSQL").Enabled);
@@ -99,7 +99,7 @@ namespace ODBC_Data_Transfer.Tests
         {
             MainWindow window = OpenWithBrackets();
             Connect(window, "source", SourceDsn);
-            TreeView tree = Field<TreeView>(window, "sourceDNSDatabeseTree");
+            TreeView tree = Field<TreeView>(window, "sourceDNSDatabaseTree");
             TreeNode sales = tree.Nodes[0].Nodes["sales"];
             Button generate = Field<Button>(window, "sourceGenerateSelectSQL");
             RichTextBox sql = Field<RichTextBox>(window, "sourceSelectSQLText");
@@ -127,7 +127,7 @@ namespace ODBC_Data_Transfer.Tests
         {
             MainWindow window = OpenWithBrackets();
             Connect(window, "target", TargetDsn);
-            TreeView tree = Field<TreeView>(window, "targetDNSDatabeseTree");
+            TreeView tree = Field<TreeView>(window, "targetDNSDatabaseTree");
             TreeNode owner = tree.Nodes[0].Nodes["-=null=-"];
             Button generate = Field<Button>(window, "targetGenerateInsertSQL");
             RichTextBox sql = Field<RichTextBox>(window, "targetInsertSQLText");
