@@ -28,9 +28,7 @@ namespace ODBC_Data_Transfer
         {
             if (logEnabled)
             {
-                TextWriter streamToLog = null;
-
-                streamToLog = new StreamWriter(logFileName, true);                
+                TextWriter streamToLog = new StreamWriter(logFileName, true);
                 // No separator is written between the closing bracket and the message.
                 streamToLog.WriteLine(DateTime.Now.ToString("yyyy.MM.dd HH:mm:ss") + "\t[" + type + "]" + message);
                 streamToLog.Close();

@@ -671,8 +671,7 @@ namespace ODBC_Data_Transfer {
 			saveFile.Filter="ODBC DTS Config (*.xml)|*.xml";
 			if(saveFile.ShowDialog()!=DialogResult.Cancel) {
 				/* Try open file for writing */
-				TextWriter	textStream=null;
-				textStream=new StreamWriter(saveFile.FileName,false);
+				TextWriter	textStream=new StreamWriter(saveFile.FileName,false);
 				if(textStream==null) {
 					throw new System.Exception("Can't write to file \""+saveFile.FileName+"\"");
 				}

@@ -26,9 +26,9 @@ namespace ODBC_Data_Transfer
                 transferStatusMessage.Text = dataTransfer.GetRunStateText();
                 transferRowsStatus.Text = "Current row " + dataTransfer.GetCurrentRowIndex().ToString() +
                                           " of " + dataTransfer.GetRowsCount().ToString() + " rows";
-                transferStatusProgress.Maximum = dataTransfer.GetRowsCount() == 0 ? 1 : (int) dataTransfer.GetRowsCount();
+                transferStatusProgress.Maximum = dataTransfer.GetRowsCount() == 0 ? 1 : dataTransfer.GetRowsCount();
                 // Maximum is set before Value so the new value stays within range.
-                transferStatusProgress.Value = (int) dataTransfer.GetCurrentRowIndex();
+                transferStatusProgress.Value = dataTransfer.GetCurrentRowIndex();
             }
             else
             {
