@@ -176,10 +176,7 @@ namespace ODBC_Data_Transfer
                         // under its view in "Views".
                         if (result.Nodes[ownerName].Nodes["Tables"].Nodes[DBTables.Rows[i]["TABLE_NAME"].ToString()] != null)
                         {
-                            if (result.Nodes[ownerName].Nodes["Tables"].Nodes[DBTables.Rows[i]["TABLE_NAME"].ToString()] != null)
-                            {
-                                result.Nodes[ownerName].Nodes["Tables"].Nodes[DBTables.Rows[i]["TABLE_NAME"].ToString()].Nodes.Add( DBTables.Rows[i]["COLUMN_NAME"].ToString(), DBTables.Rows[i]["COLUMN_NAME"].ToString() + " (" + DBTables.Rows[i]["TYPE_NAME"].ToString() + ")", 6);
-                            }
+                            result.Nodes[ownerName].Nodes["Tables"].Nodes[DBTables.Rows[i]["TABLE_NAME"].ToString()].Nodes.Add( DBTables.Rows[i]["COLUMN_NAME"].ToString(), DBTables.Rows[i]["COLUMN_NAME"].ToString() + " (" + DBTables.Rows[i]["TYPE_NAME"].ToString() + ")", 6);
                         }
                         else if (result.Nodes[ownerName].Nodes["Views"] != null)
                         {
