@@ -125,8 +125,9 @@ namespace ODBC_Data_Transfer.Tests
 
             Modal(Field<ToolStripButton>(window, "runDTSToolStripButton").PerformClick, dialog =>
             {
-                progress.Add(Field<Label>(dialog, "transferRowsStatus").Text);
-                if (!broken && ((TransferStatusDialog) dialog).dataTransfer.GetCurrentRowIndex() > 100)
+                string text = Field<Label>(dialog, "transferRowsStatus").Text;
+                progress.Add(text);
+                if (!broken && text.StartsWith("Current row ") && ((TransferStatusDialog) dialog).dataTransfer.GetCurrentRowIndex() > 100)
                 {
                     broken = true;
                     Field<Button>(dialog, "button1").PerformClick();
